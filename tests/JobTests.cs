@@ -39,9 +39,9 @@ public class JobTests
 	[Fact]
 	public void AToggleFadesItsWindowOutContentsFirstAndBackIn()
 	{
-		string[] lines = Run("wait 1\nclick 90 440\nwait 0.25\nshow\nwait 1\nshow\nclick 90 440\nwait 1\nshow");
-		Assert.Equal(new[] { "Window 1 (484, 0, 484, 711) \"\" window 0.5", "Window 1 (484, 0, 484, 711) \"\" window 0", "Window 1 (484, 0, 484, 711) \"\" window 1" }, Find(lines, "Window 1 "));
-		Assert.Contains("TextField (552, 427, 350, 66) \"Click to edit this text input field\" textField 0.43", lines);
+		string[] lines = Run("wait 1\nclick 90 440\nwait 0.1\nshow\nwait 1\nshow\nclick 90 440\nwait 1\nshow");
+		Assert.Equal(new[] { "Window 1 (484, 0, 484, 711) \"\" window 0.8", "Window 1 (484, 0, 484, 711) \"\" window 0", "Window 1 (484, 0, 484, 711) \"\" window 1" }, Find(lines, "Window 1 "));
+		Assert.Contains("TextField (552, 427, 350, 66) \"Click to edit this text input field\" textField 0.4", lines);
 		Assert.Contains("Toggle off (77, 426, 32, 32) \"\" toggle 1", lines);
 	}
 

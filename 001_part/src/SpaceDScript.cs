@@ -119,7 +119,7 @@ public class SpaceDScript : MonoBehaviour
 					// While fading out, the contents fade three times as fast as the window frame,
 					// so controls vanish before the background; this value can go below zero
 					// before the clamp on a later frame.
-					Windows[i].UIAlpha = num - Time.deltaTime * Windows[i].Speed * 2f;
+					Windows[i].UIAlpha = Windows[i].UIAlpha - Time.deltaTime * Windows[i].Speed * 3f;
 				}
 				else
 				{

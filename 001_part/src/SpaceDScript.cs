@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -316,7 +315,7 @@ public class SpaceDScript : MonoBehaviour
 		GUIStyle style = GUI.skin.GetStyle("animationPercentage");
 		GUIStyle style2 = GUI.skin.GetStyle("animationText");
 		GUIStyle style3 = GUI.skin.GetStyle("animationTextShadow");
-		DoTextWithShadow(new Rect(35f, 33f, 59f, 25f), new GUIContent(RuntimeServices.op_Addition((object)LoadingAnimation1Percentage, "%")), style, style.normal.textColor, style3.normal.textColor, new Vector2(0f, 1f));
+		DoTextWithShadow(new Rect(35f, 33f, 59f, 25f), new GUIContent(LoadingAnimation1Percentage + "%"), style, style.normal.textColor, style3.normal.textColor, new Vector2(0f, 1f));
 		DoTextWithShadow(new Rect(35f, 56f, 59f, 15f), new GUIContent("loading"), style2, style2.normal.textColor, style3.normal.textColor, new Vector2(0f, 1f));
 		GUI.EndGroup();
 	}

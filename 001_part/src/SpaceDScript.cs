@@ -94,16 +94,14 @@ public class SpaceDScript : MonoBehaviour
 			// window 3 starts one second after the others.
 			if (!(Time.time < Windows[i].TimeToWait))
 			{
-				float num = 0f;
 				if (Windows[i].Show)
 				{
 					// Alpha may overshoot 1 by one frame's step before this branch clamps it on
 					// the next frame.
 					if (!(Windows[i].Alpha >= 1f))
 					{
-						num = Windows[i].Alpha + Time.deltaTime * Windows[i].Speed;
-						Windows[i].Alpha = num;
-						Windows[i].UIAlpha = num;
+						Windows[i].Alpha += Time.deltaTime * Windows[i].Speed;
+						Windows[i].UIAlpha = Windows[i].Alpha;
 					}
 					else
 					{
@@ -113,12 +111,11 @@ public class SpaceDScript : MonoBehaviour
 				}
 				else if (!(Windows[i].Alpha <= 0))
 				{
-					num = Windows[i].Alpha - Time.deltaTime * Windows[i].Speed;
-					Windows[i].Alpha = num;
+					Windows[i].Alpha -= Time.deltaTime * Windows[i].Speed;
 					// While fading out, the contents fade three times as fast as the window frame,
 					// so controls vanish before the background; this value can go below zero
 					// before the clamp on a later frame.
-					Windows[i].UIAlpha = Windows[i].UIAlpha - Time.deltaTime * Windows[i].Speed * 3f;
+					Windows[i].UIAlpha -= Time.deltaTime * Windows[i].Speed * 3f;
 				}
 				else
 				{
@@ -132,25 +129,23 @@ public class SpaceDScript : MonoBehaviour
 			// The frame index comes from absolute time rather than an accumulated counter, so
 			// changing the FPS slider jumps to a new frame instead of continuing smoothly. With 30
 			// FPS and 23 tiles, at 2.0 s the frame is 60 % 23 = 14.
-			int num2 = (int)(Time.time * LoadingAnimation1FPS);
-			num2 %= LoadingAnimation1TileX * LoadingAnimation1TileY;
+			int frame = (int)(Time.time * LoadingAnimation1FPS);
+			frame %= LoadingAnimation1TileX * LoadingAnimation1TileY;
 			LoadingAnimation1TexSize = new Vector2(1f / (float)LoadingAnimation1TileX, 1f / (float)LoadingAnimation1TileY);
-			int num3 = num2 % LoadingAnimation1TileX;
-			int num4 = num2 / LoadingAnimation1TileX;
+			int column = frame % LoadingAnimation1TileX;
+			int row = frame / LoadingAnimation1TileX;
 			// Texture V runs from the bottom, so row 0 is placed at the top: offset y = 1 -
 			// tileHeight - row * tileHeight. With one row this is 0.
-			LoadingAnimation1TexOffset = new Vector2((float)num3 * LoadingAnimation1TexSize.x, 1f - LoadingAnimation1TexSize.y - (float)num4 * LoadingAnimation1TexSize.y);
-			int num5 = LoadingAnimation1TileX * LoadingAnimation1TileY;
-			float num6 = 0f;
+			LoadingAnimation1TexOffset = new Vector2(column * LoadingAnimation1TexSize.x, 1f - LoadingAnimation1TexSize.y - row * LoadingAnimation1TexSize.y);
+			int frameCount = LoadingAnimation1TileX * LoadingAnimation1TileY;
 			// The percentage follows the animation frame, not real progress; frame 14 of 23 gives
 			// about 60.87, shown as 61, and it wraps back to 0 after the last frame.
-			num6 = 1f * (float)num2 / (1f * (float)num5);
-			num6 *= 100f;
+			float percentage = (float)frame / frameCount * 100f;
 			// The displayed percentage only refreshes every LA1PUT seconds; LA1NPUT steps forward
 			// by that interval, and if the slider sets it to 0 the value updates every frame.
 			if (!(Time.time < LA1NPUT))
 			{
-				LoadingAnimation1Percentage = Mathf.Round(num6);
+				LoadingAnimation1Percentage = Mathf.Round(percentage);
 				LA1NPUT += LA1PUT;
 			}
 		}

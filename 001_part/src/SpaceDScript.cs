@@ -400,24 +400,24 @@ public class SpaceDScript : MonoBehaviour
 		GUIStyle style3 = GUI.skin.GetStyle("toggleTextShadow");
 		// Row size comes from the radioToggle style's fixed size; if the skin leaves it at 0 the
 		// toggles have no area.
-		int num = (int)style.fixedHeight;
-		int num2 = (int)style.fixedWidth;
-		GUI.BeginGroup(new Rect(offset.x, offset.y, offset.width, num * items.Length + num));
+		int toggleHeight = (int)style.fixedHeight;
+		int toggleWidth = (int)style.fixedWidth;
+		GUI.BeginGroup(new Rect(offset.x, offset.y, offset.width, toggleHeight * items.Length + toggleHeight));
 		GUILayout.BeginVertical();
-		float num3 = 0f;
-		float num4 = 37f;
+		float y = 0f;
+		float textX = 37f;
 		for (int i = 0; i < items.Length; i++)
 		{
 			// Clicking any toggle selects its row, so the options behave as radio buttons;
 			// clicking the selected one again does not clear it.
-			bool flag = GUI.Toggle(new Rect(0f, num3, num2, num), selected == i, string.Empty, style);
-			DoTextWithShadow(new Rect(num4, num3 + 3f, offset.width - num4, num), new GUIContent(items[i]), style2, style2.normal.textColor, style3.normal.textColor, new Vector2(1f, 1f));
-			if (flag)
+			bool toggled = GUI.Toggle(new Rect(0f, y, toggleWidth, toggleHeight), selected == i, string.Empty, style);
+			DoTextWithShadow(new Rect(textX, y + 3f, offset.width - textX, toggleHeight), new GUIContent(items[i]), style2, style2.normal.textColor, style3.normal.textColor, new Vector2(1f, 1f));
+			if (toggled)
 			{
 				selected = i;
 			}
 			// Rows are spaced by the toggle height plus an 8-unit gap.
-			num3 += (float)num + 8f;
+			y += toggleHeight + 8f;
 		}
 		GUILayout.EndVertical();
 		GUI.EndGroup();

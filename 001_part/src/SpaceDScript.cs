@@ -156,27 +156,23 @@ public class SpaceDScript : MonoBehaviour
 		GUI.skin = SpaceDSkin;
 		// The window's own alpha is applied before GUI.Window so the frame fades; each window
 		// callback then sets its contents' alpha from UIAlpha.
-		float alpha = Windows[0].Alpha;
 		Color color = GUI.color;
-		color.a = alpha;
+		color.a = Windows[0].Alpha;
 		GUI.color = color;
 		// The window id must equal the array index, because the callbacks look up their data with
 		// Windows[windowID].
 		Windows[0].rect = GUI.Window(0, Windows[0].rect, DoWindow0, string.Empty);
-		float alpha2 = Windows[1].Alpha;
-		Color color5 = GUI.color;
-		color5.a = alpha2;
-		GUI.color = color5;
+		color = GUI.color;
+		color.a = Windows[1].Alpha;
+		GUI.color = color;
 		Windows[1].rect = GUI.Window(1, Windows[1].rect, DoWindow1, string.Empty);
-		float alpha3 = Windows[2].Alpha;
-		Color color10 = GUI.color;
-		color10.a = alpha3;
-		GUI.color = color10;
+		color = GUI.color;
+		color.a = Windows[2].Alpha;
+		GUI.color = color;
 		Windows[2].rect = GUI.Window(2, Windows[2].rect, DoWindow2, string.Empty);
-		float alpha4 = Windows[3].Alpha;
-		Color color15 = GUI.color;
-		color15.a = alpha4;
-		GUI.color = color15;
+		color = GUI.color;
+		color.a = Windows[3].Alpha;
+		GUI.color = color;
 		Windows[3].rect = GUI.Window(3, Windows[3].rect, DoWindow3, string.Empty);
 		GUI.BeginGroup(new Rect(0f, 0f, 100f, 100f));
 		GUI.EndGroup();

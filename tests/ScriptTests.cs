@@ -3,8 +3,8 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Each job runs through the host's command loop and is read off what "show" prints.
-public class JobTests
+// Each test drives the host's command loop and reads what "show" prints.
+public class ScriptTests
 {
 	private static string[] Run(string commands)
 	{
